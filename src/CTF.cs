@@ -23,11 +23,10 @@ public class CTF : MonoBehaviour
     {   
         bool kj = true;
         if(args.Length == 1) {
-               string value = args[0];
-               if (value.ToUpper() == "a")
+               if (args[0].ToUpper() == "a")
                     kj = false;
         
-        };
+        }
         if (kj == false)
         {
             meoww(xyq); 
@@ -76,7 +75,6 @@ public class CTF : MonoBehaviour
             {
                 input[i] = 0x6e;
             }
-            continue;
         }
     }
 
