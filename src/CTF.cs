@@ -15,11 +15,11 @@ public class CTF : MonoBehaviour
     {
         // Unscrambles both arrays in place, once at startup. A second call would scramble them
         // again.
-        meow(xyq);
-        meow(tus);
+        unscramble(xyq);
+        unscramble(tus);
     }
 
-    void mlem(string[] args)
+    void showFor(string[] args)
     {   
         bool kj = true;
         if(args.Length == 1) {
@@ -29,31 +29,31 @@ public class CTF : MonoBehaviour
         }
         if (kj == false)
         {
-            meoww(xyq); 
+            showCharacter(xyq); 
         }
         else
         {
-            meoww(tus);
+            showCharacter(tus);
         }
     }
 
-    void meoww(byte[] byteNe)
+    void showCharacter(byte[] bytes)
     {
 
         // The upper bound is exclusive, so the index is always within the array.
-        int x = UnityEngine.Random.Range(0, byteNe.Length);
-        text.text = Encoding.ASCII.GetString(byteNe, x, 1);
-        Debug.Log(Encoding.ASCII.GetString(byteNe, x, 1));
+        int index = UnityEngine.Random.Range(0, bytes.Length);
+        text.text = Encoding.ASCII.GetString(bytes, index, 1);
+        Debug.Log(Encoding.ASCII.GetString(bytes, index, 1));
     }
 
 
 
     public void clickButton()
     {
-        mlem(bump);
+        showFor(bump);
     }
 
-    private void meow(byte[] input)
+    private void unscramble(byte[] input)
     {
          // Each byte is tested once. The else-if chain stops a swapped byte from being swapped
          // back in the same pass.
