@@ -14,7 +14,7 @@ public class Tests
     {
         CTF ctf = new CTF { text = new UnityEngine.UI.Text() };
         Engine.Send(ctf, "Start");
-        byte[] shown = Field(ctf, "tus");
+        byte[] shown = Field(ctf, "second");
         for (int i = 0; i < 50; i++)
         {
             ctf.clickButton();
@@ -27,11 +27,11 @@ public class Tests
     public void SecondStartTurnsTheArrayBack()
     {
         CTF ctf = new CTF();
-        byte[] before = (byte[])Field(ctf, "xyq").Clone();
+        byte[] before = (byte[])Field(ctf, "first").Clone();
         Engine.Send(ctf, "Start");
-        Assert.NotEqual(before, Field(ctf, "xyq"));
+        Assert.NotEqual(before, Field(ctf, "first"));
         Engine.Send(ctf, "Start");
-        Assert.Equal(before, Field(ctf, "xyq"));
+        Assert.Equal(before, Field(ctf, "first"));
     }
 
     [Fact]
